@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.IO;
+
+namespace Project2
+{
+  ///////////////////////////////////////////////////
+
+  public class Inserter
+  {
+    // File-based Text Insertion
+    //   Template file has segment with match string:
+    //
+    //   --- Start Insert Here ---
+    //
+    //   which is where lines from the named files are inserted.
+    //
+    public void TextInsertion(string Template, string Inserted, string Result)
+    {
+      //----< open input and output files >------------------
+
+      StreamReader SR1, SR2;
+      StreamWriter SW;
+      try
+      {
+        SR1 = new StreamReader(Template);
+        SR2 = new StreamReader(Inserted);
+        // If an earlier open succeeded and a later one throws, the readers already opened stay
+        // open.
+        SW = new StreamWriter(Result);
+      }
+      catch
+      {
+        Console.Write("\n\n  could not read or write the requested files\n\n");
+        return;
+      }
+
+      //----< copy lines until match string found >----------
+
+      while (true)
+      {
+        string line = SR1.ReadLine();   // get line from template file
+        // The null from end of template is written too, which StreamWriter emits as an empty line,
+        // so the result always ends with one extra blank line.
+        SW.WriteLine(line);             // write line to result file
+        if (line == null)
+          break;
+        // Only the first marker line gets the inserted lines; SR2 is closed afterwards, so a
+        // second marker line would read from a closed reader.
+        if (line.IndexOf("Start Insert Here") != -1)
+        {
+          //----< copy lines from inserted file until end >--
+
+          while (true)
+          {
+            string aline = SR2.ReadLine();
+            if (aline == null)
+              break;
+            SW.WriteLine(aline);
+          }
+          // If no template line holds the marker, SR2 is never closed.
+          SR2.Close();
+        }
+      }
+      //----< on getting to this point, all lines have >-----
+      //----< been copied from template to result      >-----
+
+      SR1.Close();
+      // The writer must be closed before reopening Result, so buffered lines reach the file.
+      SW.Close();
+      //----< reopen Result as an input file and show it >---
+
+      StreamReader SR3 = new StreamReader(Result);
+      string test = SR3.ReadToEnd();
+      Console.Write("\n{0}\n\n", test);
+      SR3.Close();
+    }
+    static void Main(string[] args)
+    {
+      Console.Write("\n  Demonstrating Text Insertion");
+      Console.Write("\n ==============================\n");
+
+      // Extra arguments beyond three are ignored.
+      if (args.GetLength(0) < 3)
+      {
+        Console.Write("\n  Please enter name of template, inserted, and to file names\n\n");
+        return;
+      }
+
+      // perform text insertion
+
+      Inserter TI = new Inserter();
+      TI.TextInsertion(args[0], args[1], args[2]);
+    }
+  }
+}
