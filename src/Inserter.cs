@@ -40,13 +40,10 @@ namespace Project2
       while (true)
       {
         string line = SR1.ReadLine();   // get line from template file
-        // The null from end of template is written too, which StreamWriter emits as an empty line,
-        // so the result always ends with one extra blank line.
-        SW.WriteLine(line);             // write line to result file
         if (line == null)
           break;
-        // Only the first marker line gets the inserted lines; SR2 is closed afterwards, so a
-        // second marker line would read from a closed reader.
+        SW.WriteLine(line);             // write line to result file
+        // Only the first marker line gets the inserted lines; SR2 is then at its end.
         if (line.IndexOf("Start Insert Here") != -1)
         {
           //----< copy lines from inserted file until end >--
@@ -58,14 +55,13 @@ namespace Project2
               break;
             SW.WriteLine(aline);
           }
-          // If no template line holds the marker, SR2 is never closed.
-          SR2.Close();
         }
       }
       //----< on getting to this point, all lines have >-----
       //----< been copied from template to result      >-----
 
       SR1.Close();
+      SR2.Close();
       // The writer must be closed before reopening Result, so buffered lines reach the file.
       SW.Close();
       //----< reopen Result as an input file and show it >---
