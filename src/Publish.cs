@@ -1,3 +1,5 @@
+using System.IO;
+
 namespace Project2
 {
     public class Publish
@@ -27,13 +29,12 @@ namespace Project2
         }
 
         /// <summary>
-        /// Has no body yet, so it publishes nothing and template and PubDir are never read.
+        /// Publishes file as PubDir/(file name).htm: the template with the file's lines inserted.
         /// </summary>
         public void makePage(string file)
         {
-                
-        
-            
+            string page = Path.Combine(PubDir, Path.GetFileName(file) + ".htm");
+            new Inserter().TextInsertion(template, file, page);
         }
         
 
