@@ -19,18 +19,18 @@ namespace Project2
     {
       //----< open input and output files >------------------
 
-      StreamReader SR1, SR2;
+      StreamReader SR1 = null, SR2 = null;
       StreamWriter SW;
       try
       {
         SR1 = new StreamReader(Template);
         SR2 = new StreamReader(Inserted);
-        // If an earlier open succeeded and a later one throws, the readers already opened stay
-        // open.
         SW = new StreamWriter(Result);
       }
       catch
       {
+        SR1?.Close();                   // close the readers already opened
+        SR2?.Close();
         Console.Write("\n\n  could not read or write the requested files\n\n");
         return;
       }
