@@ -67,8 +67,7 @@ namespace Project2
       //----< reopen Result as an input file and show it >---
 
       StreamReader SR3 = new StreamReader(Result);
-      string test = SR3.ReadToEnd();
-      Console.Write("\n{0}\n\n", test);
+      Console.Write("\n{0}\n\n", SR3.ReadToEnd());
       SR3.Close();
     }
     static void Main(string[] args)
